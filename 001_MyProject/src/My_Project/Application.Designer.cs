@@ -1,0 +1,12 @@
+namespace PrzeksięgowanieKosztow_COM.My {
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    
+    
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [GeneratedCode("MyTemplate", "8.0.0.0")]
+    internal class MyApplication : Microsoft.VisualBasic.ApplicationServices.ApplicationBase {
+        public MyApplication() {
+        }
+    }
+}
