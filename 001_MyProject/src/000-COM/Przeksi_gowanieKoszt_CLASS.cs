@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
+using PrzeksiegowanieKosztowWynik;
 
 namespace PrzeksięgowanieKosztow_COM
 {
@@ -72,7 +73,7 @@ namespace PrzeksięgowanieKosztow_COM
 
 				//  katalog !!!! jest jeden na .COM
 				ExeFileFull = GT_COM.DllFileName("PrzeksięgowanieKosztow_COM.PrzeksiegowanieKosztowClass");
-				ExeFileFull =  Path.GetDirectoryName(ExeFileFull) +  @"\" +  ExeFile;
+				ExeFileFull =  Path.Combine(Path.GetDirectoryName(ExeFileFull), ExeFile);
 
 				//  Czy na tym stanowisku jest już uruchomiony
                 foreach (Process P_loopVariable in Process.GetProcesses())

@@ -8,6 +8,7 @@ using ADODB;
 using System.Data;
 using System.Security.Cryptography;
 using Microsoft.Win32;
+using PrzeksiegowanieKosztowWynik;
 
 namespace PrzeksięgowanieKosztow_COM
 {

@@ -296,7 +296,7 @@ namespace PrzeksiegowanieKosztowWynik
 					trans.Rollback();
 				}
 			}
-			this.Dane.Sort(this.Dane.Columns["ko_nr"], ListSortDirection.Ascending);
+			this.Dane.Sort(this.Dane.Columns["ko_Nr"], ListSortDirection.Ascending);
 		}
 		
 		private void DodajKonta(string wzor, int Poziom)
@@ -336,7 +336,7 @@ namespace PrzeksiegowanieKosztowWynik
 						WybraneKonta.Rows.Add(NowyWiersz);
 					}
 				}
-				Dane.Sort(Dane.Columns["ko_nr"], ListSortDirection.Ascending);
+				Dane.Sort(Dane.Columns["ko_Nr"], ListSortDirection.Ascending);
 			}
 		}
 
@@ -522,7 +522,7 @@ namespace PrzeksiegowanieKosztowWynik
 					}
 				}
 			}
-			this.Dane.Sort(this.Dane.Columns["ko_nr"], ListSortDirection.Ascending);
+			this.Dane.Sort(this.Dane.Columns["ko_Nr"], ListSortDirection.Ascending);
 			WyborKonta.Close();
 			WyborKonta.Dispose();
 		}
@@ -533,7 +533,7 @@ namespace PrzeksiegowanieKosztowWynik
 			{
 				BazaOpis = Environment.CurrentDirectory;
 			}
-			BazaOpis += @"\Instrukcja Przeksięgowanie Kosztów.pdf";
+			BazaOpis = Path.Combine(BazaOpis, "Instrukcja Przeksięgowanie Kosztów.pdf");
 			if (BazaOpis.Length < 250)
 			{
 				try

@@ -1,0 +1,87 @@
+-- Dane podmiotu dla zastępczego SQL Servera (stubs/SqlServer): skrypt wykonywany przez SQLite przy pierwszym starcie.
+-- Typy kolumn jak w SQL Server (InsERT GT); nie jest częścią produktu.
+CREATE TABLE pd__Podmiot (pd_Nazwa nvarchar(255) NOT NULL, pd_LicNIP varchar(20) NULL);
+CREATE TABLE adr__Ewid (adr_Id int NOT NULL PRIMARY KEY, adr_TypAdresu int NOT NULL, adr_Nazwa nvarchar(255) NULL, adr_NIP varchar(20) NULL);
+CREATE TABLE pd_Uzytkownik (uz_Id int NOT NULL PRIMARY KEY, uz_Identyfikator varchar(20) NOT NULL, uz_Nazwisko nvarchar(51) NULL, uz_Imie nvarchar(20) NULL, uz_Haslo varchar(50) NULL);
+CREATE TABLE pd_RokObrotowy (robr_Id int NOT NULL PRIMARY KEY, robr_Symbol varchar(20) NOT NULL, robr_DataOd datetime NOT NULL, robr_DataDo datetime NOT NULL);
+CREATE TABLE pk_Parametry (ksp_IdRoku int NOT NULL PRIMARY KEY, ksp_RozliczanieKosztow varchar(50) NULL);
+CREATE TABLE pk_PlanKont (ko_Id int NOT NULL PRIMARY KEY, ko_IdRokuObrotowego int NOT NULL, ko_Nr varchar(50) NOT NULL, ko_Nazwa nvarchar(100) NOT NULL, ko_Poziom int NOT NULL,
+  ko_JestLisciem bit NOT NULL, ko_Bilansowe bit NOT NULL, ko_Wynikowe bit NOT NULL, ko_Pozabilansowe bit NOT NULL, ko_Kartotekowe bit NOT NULL);
+CREATE TABLE dkr_Automat (ap_Id int NOT NULL PRIMARY KEY, ap_IdRoku int NOT NULL, ap_Nazwa nvarchar(50) NOT NULL, ap_IdKategorii int NULL, ap_Uwagi nvarchar(500) NULL,
+  ap_Data datetime NULL, ap_OkresDo datetime NULL, ap_Zakres int NOT NULL, ap_IdRejestru int NULL);
+CREATE TABLE dkr_AutomatPozycja (app_Id int NOT NULL PRIMARY KEY, app_IdAutomatu int NOT NULL, app_Typ int NOT NULL, app_KontoZ varchar(50) NULL, app_KwotaZ int NULL,
+  app_KontoWn varchar(50) NULL, app_KontoMa varchar(50) NULL, app_Udzial money NULL, app_Opis nvarchar(255) NULL, app_IdAutomatuPoz int NULL,
+  app_WszystkieAnalityki bit NOT NULL, app_PobierajKontoZWn bit NOT NULL, app_PobierajKontoZMa bit NOT NULL);
+CREATE TABLE ins_ident (ido_nazwa varchar(50) NOT NULL PRIMARY KEY, ido_wartosc int NOT NULL, ido_minIdValue int NOT NULL);
+
+INSERT INTO pd__Podmiot (pd_Nazwa, pd_LicNIP) VALUES ('Przykładowa Firma Handlowa Sp. z o.o.', '525-000-12-33');
+INSERT INTO adr__Ewid (adr_Id, adr_TypAdresu, adr_Nazwa, adr_NIP) VALUES (1, 8, 'Przykładowa Firma Handlowa Sp. z o.o.', '525-000-12-33');
+INSERT INTO adr__Ewid (adr_Id, adr_TypAdresu, adr_Nazwa, adr_NIP) VALUES (2, 1, 'Hurtownia Żółw Sp. j.', '777-123-45-67');
+INSERT INTO pd_Uzytkownik (uz_Id, uz_Identyfikator, uz_Nazwisko, uz_Imie, uz_Haslo) VALUES (1, 'ADMIN', 'Kowalski', 'Jan', 'admin1');
+INSERT INTO pd_Uzytkownik (uz_Id, uz_Identyfikator, uz_Nazwisko, uz_Imie, uz_Haslo) VALUES (2, 'KSIEGOWA', 'Nowak', 'Anna', 'ksiegowa1');
+INSERT INTO pd_RokObrotowy (robr_Id, robr_Symbol, robr_DataOd, robr_DataDo) VALUES (1, '2025', '2025-01-01 00:00:00', '2025-12-31 00:00:00');
+INSERT INTO pd_RokObrotowy (robr_Id, robr_Symbol, robr_DataOd, robr_DataDo) VALUES (2, '2026', '2026-01-01 00:00:00', '2026-12-31 00:00:00');
+INSERT INTO pk_Parametry (ksp_IdRoku, ksp_RozliczanieKosztow) VALUES (1, '490');
+INSERT INTO pk_Parametry (ksp_IdRoku, ksp_RozliczanieKosztow) VALUES (2, '490');
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (1, 1, '100', 'Kasa', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (2, 1, '130', 'Rachunek bankowy', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (3, 1, '201', 'Rozrachunki z odbiorcami', 0, 0, 1, 0, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (4, 1, '201-1', 'Rozrachunki z odbiorcami - Hurtownia Żółw', 1, 1, 1, 0, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (5, 1, '201-2', 'Rozrachunki z odbiorcami - Jan Kowalski Usługi', 1, 1, 1, 0, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (6, 1, '401', 'Amortyzacja', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (7, 1, '402', 'Zużycie materiałów i energii', 0, 0, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (8, 1, '402-1', 'Zużycie materiałów', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (9, 1, '402-2', 'Zużycie energii', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (10, 1, '403', 'Usługi obce', 0, 0, 0, 1, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (11, 1, '403-1', 'Usługi obce - Hurtownia Żółw', 1, 1, 0, 1, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (12, 1, '403-2', 'Usługi obce - Jan Kowalski Usługi', 1, 1, 0, 1, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (13, 1, '404', 'Podatki i opłaty', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (14, 1, '405', 'Wynagrodzenia', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (15, 1, '409', 'Pozostałe koszty rodzajowe', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (16, 1, '490', 'Rozliczenie kosztów', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (17, 1, '501', 'Koszty działalności podstawowej', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (18, 1, '550', 'Koszty zarządu', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (19, 1, '640', 'Rozliczenia międzyokresowe kosztów', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (20, 1, '701', 'Sprzedaż produktów', 0, 0, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (21, 1, '701-1', 'Sprzedaż produktów - kraj', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (22, 1, '701-2', 'Sprzedaż produktów - eksport', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (23, 1, '750', 'Przychody finansowe', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (24, 1, '751', 'Koszty finansowe', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (25, 1, '760', 'Pozostałe przychody operacyjne', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (26, 1, '860', 'Wynik finansowy', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (27, 1, '990', 'Zobowiązania warunkowe', 0, 1, 0, 0, 1, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (28, 2, '100', 'Kasa', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (29, 2, '130', 'Rachunek bankowy', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (30, 2, '201', 'Rozrachunki z odbiorcami', 0, 0, 1, 0, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (31, 2, '201-1', 'Rozrachunki z odbiorcami - Hurtownia Żółw', 1, 1, 1, 0, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (32, 2, '201-2', 'Rozrachunki z odbiorcami - Jan Kowalski Usługi', 1, 1, 1, 0, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (33, 2, '401', 'Amortyzacja', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (34, 2, '402', 'Zużycie materiałów i energii', 0, 0, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (35, 2, '402-1', 'Zużycie materiałów', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (36, 2, '402-2', 'Zużycie energii', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (37, 2, '403', 'Usługi obce', 0, 0, 0, 1, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (38, 2, '403-1', 'Usługi obce - Hurtownia Żółw', 1, 1, 0, 1, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (39, 2, '403-2', 'Usługi obce - Jan Kowalski Usługi', 1, 1, 0, 1, 0, 1);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (40, 2, '404', 'Podatki i opłaty', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (41, 2, '405', 'Wynagrodzenia', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (42, 2, '409', 'Pozostałe koszty rodzajowe', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (43, 2, '490', 'Rozliczenie kosztów', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (44, 2, '501', 'Koszty działalności podstawowej', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (45, 2, '550', 'Koszty zarządu', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (46, 2, '640', 'Rozliczenia międzyokresowe kosztów', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (47, 2, '701', 'Sprzedaż produktów', 0, 0, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (48, 2, '701-1', 'Sprzedaż produktów - kraj', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (49, 2, '701-2', 'Sprzedaż produktów - eksport', 1, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (50, 2, '750', 'Przychody finansowe', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (51, 2, '751', 'Koszty finansowe', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (52, 2, '760', 'Pozostałe przychody operacyjne', 0, 1, 0, 1, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (53, 2, '860', 'Wynik finansowy', 0, 1, 1, 0, 0, 0);
+INSERT INTO pk_PlanKont (ko_Id, ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Poziom, ko_JestLisciem, ko_Bilansowe, ko_Wynikowe, ko_Pozabilansowe, ko_Kartotekowe) VALUES (54, 2, '990', 'Zobowiązania warunkowe', 0, 1, 0, 0, 1, 0);
+INSERT INTO dkr_Automat (ap_Id, ap_IdRoku, ap_Nazwa, ap_IdKategorii, ap_Uwagi, ap_Data, ap_OkresDo, ap_Zakres, ap_IdRejestru) VALUES (1, 1, 'Amortyzacja miesięczna', NULL, 'Przykładowy automat', NULL, NULL, 0, NULL);
+INSERT INTO dkr_AutomatPozycja (app_Id, app_IdAutomatu, app_Typ, app_KontoZ, app_KwotaZ, app_KontoWn, app_KontoMa, app_Udzial, app_Opis, app_IdAutomatuPoz, app_WszystkieAnalityki, app_PobierajKontoZWn, app_PobierajKontoZMa) VALUES (1, 1, 1, '401', 1, '490', '401', 100, 'Amortyzacja Wn', NULL, 1, 0, 0);
+INSERT INTO dkr_AutomatPozycja (app_Id, app_IdAutomatu, app_Typ, app_KontoZ, app_KwotaZ, app_KontoWn, app_KontoMa, app_Udzial, app_Opis, app_IdAutomatuPoz, app_WszystkieAnalityki, app_PobierajKontoZWn, app_PobierajKontoZMa) VALUES (2, 1, 1, '401', 2, '401', '490', 100, 'Amortyzacja Ma', NULL, 1, 0, 0);
+INSERT INTO ins_ident (ido_nazwa, ido_wartosc, ido_minIdValue) VALUES ('dkr_Automat', 2, 1);
+INSERT INTO ins_ident (ido_nazwa, ido_wartosc, ido_minIdValue) VALUES ('dkr_AutomatPozycja', 3, 1);
+INSERT INTO ins_ident (ido_nazwa, ido_wartosc, ido_minIdValue) VALUES ('pk_PlanKont', 55, 1);
+INSERT INTO ins_ident (ido_nazwa, ido_wartosc, ido_minIdValue) VALUES ('adr__Ewid', 3, 1);
+INSERT INTO ins_ident (ido_nazwa, ido_wartosc, ido_minIdValue) VALUES ('pd_Uzytkownik', 3, 1);
