@@ -82,6 +82,7 @@ namespace PrzeksiegowanieKosztow.Tests
 		public static readonly List<string> Komunikaty = new List<string>();
 		static Exception blad;
 		static DateTime termin = DateTime.MaxValue;
+		static readonly HashSet<Form> obsluzone = new HashSet<Form>();
 
 		public static void Gdy<T>(Action<T> akcja, Func<T, bool> warunek = null) where T : Form
 		{
@@ -119,7 +120,7 @@ namespace PrzeksiegowanieKosztow.Tests
 						f.Close();
 					return;
 				}
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => !obsluzone.Contains(o)).ToList())
 				{
 					if (f.GetType().Name == "MessageBoxForm" && !Komunikaty.Contains(Tekst(f)))
 						Komunikaty.Add(Tekst(f));
@@ -133,6 +134,7 @@ namespace PrzeksiegowanieKosztow.Tests
 					if (kroki.Count > 0 && f.Visible && f.IsHandleCreated && kroki.Peek().Key(f))
 					{
 						var akcja = kroki.Dequeue().Value;
+						obsluzone.Add(f);
 						f.BeginInvoke((Action)(() => { try { akcja(f); } catch (Exception ex) { blad = ex; f.Close(); } }));
 						return;
 					}
